@@ -70,14 +70,14 @@ public class player : MonoBehaviour
         myAnimator.SetFloat("speed", myRigidBody.velocity.x);   //The speed float is within the animator,  found in the animation tab. Myanimator assigns the move lateral speed velocity. This will cause a switch to the run animation
         myAnimator.SetBool("grounded", grounded);               //This is another function again using the variable within animator and baking the values to our script. Similar to above the value for the units are the floor layers
 
-        int i = Input.touchCount;        //Stores number of touches
+        int touchCount = Input.touchCount;        //Stores number of touches
 
-        if (i > 0)  //Checks for atleast one touch
+        if (touchCount > 0)  //Checks for atleast one touch
         {
-            for (int z = 0; z < i; z++)
+            for (int i = 0; i < touchCount; i++)
             {
 
-                Touch touch = Input.GetTouch(z);       //Checks for screen touch    
+                Touch touch = Input.GetTouch(i);       //Checks for screen touch    
 
 
                 // A tapCount of 2 or more is ignored, so a double tap gives no second jump. The
